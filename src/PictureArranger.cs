@@ -265,7 +265,7 @@ namespace Pelnora.PictureArrangerDateWise
                     // Tag 0x9003 is read as ASCII "yyyy:MM:dd HH:mm:ss" with a trailing terminator
                     // byte, which the next lines strip before splitting on the space and on
                     // colons.
-                    PropertyItem prop = img.GetPropertyItem(0x9003);
+                    PropertyItem prop = img.PropertyIdList.Contains(0x9003) ? img.GetPropertyItem(0x9003) : null;
                     if (prop != null)
                     {
                         string text = "";
