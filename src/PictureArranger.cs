@@ -105,7 +105,6 @@ namespace Pelnora.PictureArrangerDateWise
                 return;
             }
             this.cancel = false;
-            this.ControlsEnabled = false;
             this.startFolder = this.pictureFolderTextBox.Text;
             this.outputFolder = this.outputFolderTextBox.Text;
             this.imageFilePrefix = this.fileNamePrefixTextBox.Text;
@@ -113,6 +112,7 @@ namespace Pelnora.PictureArrangerDateWise
             // A disabled checkbox can still be checked, so its enabled state is required too.
             this.createHardLink = this.createHardLinkCheckBox.Enabled && this.createHardLinkCheckBox.Checked;
             this.usePictureFileModifiedTimeAsDefault = this.defaultFileModifedDate.Checked;
+            this.ControlsEnabled = false;
 
             this.workerThread = new Thread(WorkerThread);
             
