@@ -40,6 +40,7 @@ namespace Pelnora.PictureArrangerDateWise
         public PictureArranger()
         {
             InitializeComponent();
+            pictureFolderTextBox_TextChanged(this, EventArgs.Empty);
         }
 
         #region Form Events
@@ -134,6 +135,7 @@ namespace Pelnora.PictureArrangerDateWise
         {
             this.terminating = true;
             this.cancel = true;
+            Properties.Settings.Default.Save();
             if (this.workerThread != null)
             {
                 // Closing is refused while a worker exists; the worker sees cancel, reports -1,
@@ -483,6 +485,7 @@ namespace Pelnora.PictureArrangerDateWise
             | System.Windows.Forms.AnchorStyles.Right)));
             this.outputFolderTextBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.outputFolderTextBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.FileSystemDirectories;
+            this.outputFolderTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::Pelnora.PictureArrangerDateWise.Properties.Settings.Default, "ImageOutputFolder", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.outputFolderTextBox.Location = new System.Drawing.Point(98, 100);
             this.outputFolderTextBox.Name = "outputFolderTextBox";
             this.outputFolderTextBox.Size = new System.Drawing.Size(480, 20);
@@ -496,6 +499,7 @@ namespace Pelnora.PictureArrangerDateWise
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureFolderTextBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.pictureFolderTextBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.FileSystemDirectories;
+            this.pictureFolderTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::Pelnora.PictureArrangerDateWise.Properties.Settings.Default, "ImageFolder", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pictureFolderTextBox.Location = new System.Drawing.Point(98, 10);
             this.pictureFolderTextBox.Name = "pictureFolderTextBox";
             this.pictureFolderTextBox.Size = new System.Drawing.Size(480, 20);
