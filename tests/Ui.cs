@@ -92,9 +92,9 @@ static class Ui
     /// Image_00001.ext, Image_00002.ext, ... with their contents.</summary>
     public static void AssertArranged(string output, string pictures, params string[] sources)
     {
-        var expected = sources.Select((source, i) => string.Format("Image_{0:00000}{1}", i + 1, Path.GetExtension(source)));
+        var expected = sources.Select((source, i) => string.Format("Image_{0:00000}{1}", i + 1, Path.GetExtension(source))).ToList();
         Assert.Equal(expected, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name));
         for (int i = 0; i < sources.Length; i++)
-            Assert.Equal(File.ReadAllBytes(Path.Combine(pictures, sources[i])), File.ReadAllBytes(Path.Combine(output, expected.ElementAt(i))));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(pictures, sources[i])), File.ReadAllBytes(Path.Combine(output, expected[i])));
     }
 }
