@@ -258,11 +258,11 @@ namespace Pelnora.PictureArrangerDateWise
         {
             Exception ex = null;
 
-            // Image.FromFile runs outside the try, so an unreadable or non-image file throws out
-            // of this method instead of falling back to a default date.
-            using (Image img = Image.FromFile(fileName))
+            // Image.FromFile throws OutOfMemoryException for a file that is no readable image,
+            // which then falls back to a default date like a picture without the tag.
+            try
             {
-                try
+                using (Image img = Image.FromFile(fileName))
                 {
                     // Tag 0x9003 is read as ASCII "yyyy:MM:dd HH:mm:ss" with a trailing terminator
                     // byte, which the next lines strip before splitting on the space and on
@@ -288,17 +288,21 @@ namespace Pelnora.PictureArrangerDateWise
                         return dateTime;
                     }
                 }
-                catch (ArgumentException argex)
-                {
-                    ex = argex;
-                }
-                catch (FormatException fex)
-                {
-                    ex = fex;
-                }
             }
-            // Reached when the tag is missing or unparsable; returning null drops the file from
-            // the map, so it gets no output name.
+            catch (ArgumentException argex)
+            {
+                ex = argex;
+            }
+            catch (FormatException fex)
+            {
+                ex = fex;
+            }
+            catch (OutOfMemoryException oomex)
+            {
+                ex = oomex;
+            }
+            // Reached when the tag is missing or unparsable or the file is no readable image;
+            // returning null drops the file from the map, so it gets no output name.
             if (this.processFilesWithoutDate)
             {
                 if (this.usePictureFileModifiedTimeAsDefault)

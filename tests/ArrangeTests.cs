@@ -11,16 +11,18 @@ public class ArrangeTests : FormTest
         var (pictures, output) = Ui.Folders(root);
         // nodate.png has no date taken, so it takes its file's modified time.
         File.SetLastWriteTime(Path.Combine(pictures, "nodate.png"), new DateTime(2020, 6, 1));
+        // bad.jpg is no picture at all, so it too takes its modified time, today, and comes last.
+        File.WriteAllText(Path.Combine(pictures, "bad.jpg"), "not a picture");
         var form = Ui.Open(pictures, output);
         Assert.Equal(new[] { "Pictures renamed & saved to output folder successfully." }, Ui.Click(form, "startButton"));
         Assert.Equal(100, Ui.Get<ProgressBar>(form, "progressBar1").Value);
-        Ui.AssertArranged(output, pictures, "sub/c.jpeg", "B.JPG", "nodate.png", "a.jpg");
+        Ui.AssertArranged(output, pictures, "sub/c.jpeg", "B.JPG", "nodate.png", "a.jpg", "bad.jpg");
 
         Directory.Delete(output, true);
         Directory.CreateDirectory(output);
         Ui.Get<CheckBox>(form, "recurseCheckBox").Checked = false;
         Ui.Click(form, "startButton");
-        Ui.AssertArranged(output, pictures, "B.JPG", "nodate.png", "a.jpg");
+        Ui.AssertArranged(output, pictures, "B.JPG", "nodate.png", "a.jpg", "bad.jpg");
     }
 
     [Fact]
