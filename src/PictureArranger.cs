@@ -189,6 +189,9 @@ namespace Pelnora.PictureArrangerDateWise
                 // Numbers start at 1 and are padded to five digits, so with prefix "Image_" the
                 // third file becomes Image_00003.jpg; the source extension is kept.
                 string newName = Path.Combine(this.outputFolder, string.Format("{0}{1}{2}", this.imageFilePrefix, i.ToString("00000"), ext));
+                // An earlier run's output may be a hard link to a source, so it is removed, not
+                // written over.
+                File.Delete(newName);
                 if (this.createHardLink)
                 {
                     // A hard link only works on the same volume, which is why the checkbox is
