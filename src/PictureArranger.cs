@@ -207,7 +207,7 @@ namespace Pelnora.PictureArrangerDateWise
                 else
                     File.Copy(sortedFiles[i - 1], newName, true);
                 // The copy phase fills the second half of the bar: with 4 files, file 2 gives 50 +
-                // 200/8 = 100 only at the last file, here 75.
+                // 200/8 = 75, and only the last file reaches 100.
                 count = 50 + (i*100/(sortedFiles.Count*2));
                 UpdateStatus(count);
             }
