@@ -146,7 +146,7 @@ namespace Pelnora.PictureArrangerDateWise
         }
         #endregion
 
-        #region UI Thread
+        #region Worker Thread
 
         void WorkerThread()
         {
